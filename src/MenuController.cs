@@ -567,7 +567,7 @@ public class MenuController : MonoBehaviour
             
         }
         //Eger sadece bu menu acik ise main menuyu ac ( Yukaridaki ok basilinca main_menunun acilmasiyla aynimantik)
-        if (garageMenu.activeSelf == true)
+        else if (garageMenu.activeSelf == true)
         {
             garageMenu.SetActive(false);
             mainMenu.SetActive(true);
