@@ -16,7 +16,7 @@ public class MenuController : MonoBehaviour
     public Material[] carMaterial;
     public Color[] colors = new Color[9];
     public Image[] colorButton =new Image[9];
-    private float toplamPara;
+    public float toplamPara;
     public Text toplamParaText;
     //Araba Acik Kapali
     public Sprite arabaAcikResim,arabaKapaliResim;

@@ -32,6 +32,7 @@ using UnityEngine;
         ObscuredPrefs.SetInt("RatingMenu", 1);
         ObscuredPrefs.SetFloat("ToplamPara",paraTopla);
         ratingMenu.SetActive(false);
+        GameObject.Find("MenuController").GetComponent<MenuController>().toplamPara = paraTopla;
         GameObject.Find("MenuController").GetComponent<MenuController>().toplamParaText.text = "" + (int)paraTopla;
     }
 

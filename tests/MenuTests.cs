@@ -265,6 +265,11 @@ public class MenuTests
         Assert.Equal("10005", menu.toplamParaText.text);
         Assert.Equal(10005f, ObscuredPrefs.GetFloat("ToplamPara"));
         Assert.Equal(1, ObscuredPrefs.GetInt("RatingMenu"));
+        // The menu buys with the coins that rating paid.
+        Program.Play("MenuController GarageMenu");
+        Program.Play("MenuController SagOk");
+        Program.Play("MenuController DriveMenu");
+        Assert.Equal("9005", menu.toplamParaText.text);
 
         ObscuredPrefs.SetInt("RatingMenu", 0);
         Program.Play("RatingMenu NeverRate");
