@@ -9,7 +9,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of ../shared/jobs.md, through the example's scene, start and frames.
+// One test a menu task, through the example's scene, start and frames.
 public class MenuTests
 {
     MenuController menu;
